@@ -1,0 +1,16 @@
+using UnityEngine;
+using System;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class AnswerLabelThree : MonoBehaviour
+{
+    /// <summary>
+    /// Sets the colour and text again every frame, so this wins over any other change.
+    /// </summary>
+    public void Update()
+    {
+        guiText.material.color = Color.black;
+        guiText.text = "No, She is crying";
+    }
+}

@@ -1,0 +1,63 @@
+using UnityEngine;
+
+/// <summary>
+/// Subtitle or narration after 1 second, then after 16 seconds it loads scene_18 or shows the
+/// arrow.
+/// </summary>
+public class NarrationScene17 : MonoBehaviour {
+	
+	public Transform SubtitleRoot;
+	public Transform SubtitleRootEng;
+	public Transform SubtitleRootJap;
+	
+	public float aTimer;
+	public int aStep;
+	public GameObject audioPlayScript;
+	public bool oneShot;
+	
+	// Use this for initialization
+	void Start () {	
+		aStep = 0;
+		
+		SceneState.sceneNum = 17;
+		sayText.sText = 17;
+		
+		audioPlayScript = GameObject.Find("Main Camera222");
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{		
+		// The timer stops at about 27 seconds, so the 16 second threshold stays true on every
+		// later frame.
+		if(aTimer < 27) aTimer += Time.deltaTime;
+		
+		
+		if(aTimer > 1){
+			// Runs once. oneShot makes the narration play only one time.
+			if(aStep == 0){
+				if(SceneState.languageMode == "KOR") SubtitleRoot.active = true;
+				if(SceneState.languageMode == "ENG") SubtitleRootEng.active = true;
+				if(SceneState.languageMode == "JAP") SubtitleRootJap.active = true;
+				if(SceneState.languageMode == "REC" && !oneShot){
+					audioPlayScript.SendMessage("Play" , 17);
+					oneShot = true;
+				}
+				sayText.sText = 17;			
+
+				aStep = 1;
+			}
+		}
+
+		
+		if(aTimer > 16)
+		{
+			if(SceneState.playMode == "AUTO") {
+				Application.LoadLevel("scene_18");
+			}
+			if(SceneState.playMode == "TOUCH") {
+				GameObject.Find("pageArrow").animation.Play("arrowGo");
+			}
+		}
+	}
+}

@@ -1,0 +1,72 @@
+using UnityEngine;
+using System.Collections;
+
+public class arrowL_1pg : MonoBehaviour {
+
+	/// <summary>
+	/// Static lock shared by every instance. A value of 1 ignores presses until a newly loaded
+	/// page's Start clears it.
+	/// </summary>
+	public static int xxDubble;
+	
+	// height and width of the reference screen
+	public float sero = 800.0f;
+	public float garo = 587.0f;
+	
+	// texture of the button
+	public Texture2D keyButton;
+	
+	// button's position along with offset from the edges
+	public Vector2 keyOffset = new Vector2 (0, 0);
+	
+	// button's style
+	public GUIStyle guiStyle;
+	
+	public Transform beforeScene;
+	
+	public Transform KoreanObject;
+	public Transform EnglishObject;
+	public Transform JapaneseObject;
+	
+	/// <summary>
+	/// Hides beforeScene, then waits 0.5 s before unlocking so a press from the previous page
+	/// cannot fire at once.
+	/// </summary>
+	public IEnumerator Start ()
+	{
+		beforeScene.gameObject.active = false;
+		yield return new WaitForSeconds(0.5f);
+		xxDubble = 0;
+	}
+	
+	// renders the previous page button
+	public void OnGUI ()
+	{
+		// adjust the matrix for any scale changes so gui will be positioned correctly
+		GUI.matrix = Matrix4x4.TRS (new Vector3(0,0,0), Quaternion.identity, new Vector3 (Screen.width/ garo, Screen.height/ sero, 1));
+		
+		// call the button
+		DrawImageBottomAligned (keyOffset, keyButton);
+	}
+	
+	// draws the button aligned to the bottom of the reference screen so that it will remain
+	// independent of screen resolution changes
+	public void DrawImageBottomAligned (Vector2 pos, Texture2D image)
+	{
+
+	// The xxDubble check stops repeated presses from triggering a second load.
+	if (GUI.Button(new Rect(pos.x, sero - image.height - pos.y, image.width, image.height), image, guiStyle) && xxDubble==0)
+	{
+		KoreanObject.gameObject.active = false;
+		EnglishObject.gameObject.active = false;
+		JapaneseObject.gameObject.active = false;
+		
+		// Activating beforeScene lets its Update load the previous page.
+		beforeScene.gameObject.active = true;
+		
+		xxDubble = 1;
+		sayText.sText = 0;
+    }
+    // end DrawImageBottomAligned()
+  }
+}

@@ -1,0 +1,69 @@
+using System;
+using System.Collections;
+using UnityEngine;
+[Serializable]
+public class blank2_2 : MonoBehaviour
+{
+    public GUITexture wordBlank;
+    public Transform moveTexture;
+    public AudioClip badSound;
+    public Transform target;
+    public AudioClip cSound;
+    public AudioClip okSound;
+    public Camera myCam;
+    public int step;
+    public void Start()
+    {
+        step = 0;
+    }
+    /// <summary>
+    /// Second riddle blank. It is judged on release against qNum2.
+    /// </summary>
+    public void Update()
+    {
+        if (wordBlank.HitTest(Input.mousePosition) && Input.GetMouseButtonDown(0))
+        {
+            AudioSource.PlayClipAtPoint(cSound, new Vector3(0,1,-10));
+        }
+        if (wordBlank.HitTest(Input.mousePosition) && Input.GetMouseButtonUp(0) && step == 0)
+        {
+            // This answer is right only while qNum2 is 2. Other values subtract a point.
+            if (QuestionTextTwo.qNum2 == 2)
+            {
+                AudioSource.PlayClipAtPoint(okSound, new Vector3(0,1,-10));
+                StartCoroutine(positionChange());
+            }
+            else
+            {
+                notBlank1();
+            }
+        }
+    }
+    public IEnumerator okBlank1()
+    {
+        GameObject.Find("curtan").animation.Play("quiz_curtanUp");
+        GameObject.Find("great").animation.Play("drag_great");
+        yield return new WaitForSeconds(1);
+        Application.LoadLevel("blank_3");
+    }
+    /// <summary>
+    /// A wrong release lowers quizScore by one, with no floor.
+    /// </summary>
+    public void notBlank1()
+    {
+        GameObject.Find("bad").animation.Play("drag_bad");
+        SceneState.quizScore--;
+        AudioSource.PlayClipAtPoint(badSound, new Vector3(0,1,-10));
+    }
+    /// <summary>
+    /// After a 1.2-second delay, qNum2 moves to 3 and the word returns to its start position.
+    /// </summary>
+    public IEnumerator positionChange()
+    {
+        moveTexture.position = target.position;
+        GameObject.Find("good").animation.Play("good");
+        yield return new WaitForSeconds(1.2f);
+        QuestionTextTwo.qNum2 = 3;
+        moveTexture.position = new Vector2(0.5f, 0.75f);
+    }
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+using System;
+using Boo.Lang.Runtime;
+
+/// <summary>
+/// Marks the scene as 103, so nextStep uses that scene's match count.
+/// </summary>
+[Serializable]
+public class quizNum3 : MonoBehaviour
+{
+    public void Start()
+    {
+        SceneState.sceneNum = 103;
+    }
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+using System;
+using Boo.Lang.Runtime;
+
+/// <summary>
+/// Marks the scene as 104, so nextStep uses that scene's match count.
+/// </summary>
+[Serializable]
+public class quizNum4 : MonoBehaviour
+{
+    public void Start()
+    {
+        SceneState.sceneNum = 104;
+    }
+}

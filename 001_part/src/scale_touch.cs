@@ -1,0 +1,72 @@
+using UnityEngine;
+
+public class scale_touch : MonoBehaviour {
+
+	public Camera mycam;
+	public AudioClip clickSound;
+	
+	private bool goScale;
+	private bool stopScale;
+	
+	private float goTime;
+	private float stopTime;
+	
+	private float BOX_X = 500;
+	private float BOX_Y = 500;
+	
+	public int aStep;
+	
+	/// <summary>
+	/// aStep starts at 0, so the first click moves the object forward from its placed position.
+	/// </summary>
+	public void Start()
+	{
+	BOX_X = Screen.width;
+	BOX_Y = Screen.height;
+	
+	aStep = 0;
+	}
+	
+	public void Update ()
+	{
+		if(SceneState.playMode=="TOUCH" && isFocused(transform) && Input.GetMouseButtonDown(0))
+		{
+		
+		AudioSource.PlayClipAtPoint(clickSound,new Vector3(0,1,-45));
+		goScale = true;
+		scaleChange();
+		}
+	}
+	/// <summary>
+	/// Toggles this object 1.3 units toward negative z and back. aStep 1 means moved. For example,
+	/// z 0 -&gt; -1.3 -&gt; 0.
+	/// </summary>
+	public void scaleChange()
+	{			
+		if(aStep == 0)
+		{
+		var newPosition = transform.position.z - 1.3f;
+        Vector3 position = transform.position;
+        position.z = newPosition;
+        transform.position = position;
+        aStep=1;
+		}
+		else
+		{
+        var newPosition2 = transform.position.z + 1.3f;
+        Vector3 position2 = transform.position;
+        position2.z = newPosition2;
+        transform.position = position2;
+        aStep=0;
+		}
+	}
+	public bool isFocused(Transform obj)
+	{
+		RaycastHit hit;
+		var focused = false;
+		var ray = mycam.ScreenPointToRay(Input.mousePosition);
+		if(Physics.Raycast(ray,out hit,Mathf.Infinity))
+				focused = hit.transform == obj;
+		return focused;
+	}
+}

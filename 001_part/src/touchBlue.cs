@@ -1,0 +1,48 @@
+using UnityEngine;
+
+/// <summary>
+/// In TOUCH mode, a tap plays the click, blue15_1, and the shared bob animation on "blue".
+/// </summary>
+public class touchBlue : MonoBehaviour {
+
+	public Camera mycam;
+	public AudioClip clickSound;
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		if(SceneState.playMode == "TOUCH")
+		{	
+					
+			if(isFocused(this.transform)){
+				if(Input.GetMouseButtonDown(0)){
+					AudioSource.PlayClipAtPoint(clickSound, new Vector3(0,1,-45));
+					GameObject.Find("blueCube").animation.Play("blue15_1");
+					GameObject.Find("blue").animation.Play("father_up_down");
+				}
+			}	
+		}
+	}
+	
+	
+	/// <summary>
+	/// True only if the nearest hit is this transform itself.
+	/// </summary>
+	public bool isFocused(Transform obj){
+		
+		RaycastHit hit = new RaycastHit();
+		
+		bool isClicked = false;
+			
+		Ray ray = mycam.ScreenPointToRay(Input.mousePosition);	
+					
+		if(Physics.Raycast(ray,out hit,Mathf.Infinity))
+		{
+			if(hit.transform==obj)
+			{
+				isClicked = true;
+			}
+		}			
+		return isClicked;	
+	}
+}

@@ -1,0 +1,49 @@
+using UnityEngine;
+
+/// <summary>
+/// In TOUCH mode, a tap plays the click and starts both the body and shadow animations together.
+/// </summary>
+public class touchBora : MonoBehaviour {
+
+	public Camera mycam;
+	public AudioClip clickSound;
+	
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		if(SceneState.playMode == "TOUCH")
+		{
+			if(isFocused(this.transform)){
+				if(Input.GetMouseButtonDown(0)){
+					AudioSource.PlayClipAtPoint(clickSound, new Vector3(0,1,-45));
+					GameObject.Find("bolaCube").animation.Play("bora14_1");
+					GameObject.Find("shadow_bam").animation.Play("shadowBora14_1");
+				
+				}
+			}
+		}
+	}
+	
+	
+	/// <summary>
+	/// True only if the nearest hit is this exact transform. mycam must be assigned.
+	/// </summary>
+	public bool isFocused(Transform obj){
+		
+		RaycastHit hit = new RaycastHit();
+		
+		bool isClicked = false;
+			
+		Ray ray = mycam.ScreenPointToRay(Input.mousePosition);	
+					
+		if(Physics.Raycast(ray,out hit,Mathf.Infinity))
+		{
+			if(hit.transform==obj)
+			{
+				isClicked = true;
+			}
+		}			
+		return isClicked;	
+	}
+}
