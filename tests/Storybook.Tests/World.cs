@@ -1,0 +1,60 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test starts from an empty world and fails when a script threw during its frames, as the
+/// engine would only have logged it.
+/// </summary>
+public abstract class World : IDisposable
+{
+    protected World()
+    {
+        EngineHost.Clear();
+    }
+
+    public void Dispose()
+    {
+        Assert.DoesNotContain(EngineHost.log, line => line != null && line.Contains("Exception"));
+        EngineHost.Clear();
+    }
+
+    /// <summary>A new object, active or not.</summary>
+    protected static GameObject Make(string name, bool active = true)
+    {
+        return new GameObject(name) { active = active };
+    }
+
+    /// <summary>A new object holding the script T.</summary>
+    protected static T Script<T>(string name) where T : Component
+    {
+        return new GameObject(name).AddComponent<T>();
+    }
+
+    /// <summary>An object with an Animation, for the scripts that look one up by name.</summary>
+    protected static Animation Animated(string name)
+    {
+        return new GameObject(name).AddComponent<Animation>();
+    }
+
+    /// <summary>A 100-pixel GUITexture button centred at the viewport point (x, y).</summary>
+    protected static GUITexture Button(string name, float x, float y)
+    {
+        GUITexture button = Script<GUITexture>(name);
+        button.transform.position = new Vector3(x, y, 0);
+        button.pixelInset = new Rect(-50, -50, 100, 100);
+        return button;
+    }
+
+    /// <summary>Presses and releases the mouse at the viewport point (x, y), a frame each.</summary>
+    protected static void Tap(float x, float y, float frame = 0.02f)
+    {
+        EngineHost.MoveMouse(x * Screen.width, y * Screen.height);
+        EngineHost.PressMouse();
+        EngineHost.Step(frame);
+        EngineHost.ReleaseMouse();
+        EngineHost.Step(frame);
+    }
+}
