@@ -11,7 +11,7 @@ public void Update () {
 
 if (Input.GetMouseButtonDown(0) && this.guiTexture.HitTest (Input.mousePosition)){
  
-// Both branches pass the same value, and the flag itself is never changed here.
+// Both branches pass the same value; onToggle flips the flag.
 if(toggle) onToggle(toggle); else onToggle (toggle) ;
 
 
@@ -21,5 +21,8 @@ if(toggle) onToggle(toggle); else onToggle (toggle) ;
 
 public void onToggle (object toggle)
 {
+this.toggle = !this.toggle;
+guiTexture.texture = this.toggle ? Up : Down;
+GameBootstrap.bgm = this.toggle ? 1 : 0;
 }
 }
