@@ -15,7 +15,7 @@ public abstract class World : IDisposable
         EngineHost.Clear();
     }
 
-    public void Dispose()
+    public virtual void Dispose()
     {
         Assert.DoesNotContain(EngineHost.log, line => line != null && line.Contains("Exception"));
         EngineHost.Clear();
