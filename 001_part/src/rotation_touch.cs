@@ -14,7 +14,7 @@ public class rotation_touch : MonoBehaviour {
 	/// Runs only while SceneState.playMode is "TOUCH". A click on this object starts a 0.25 s tilt
 	/// phase, then a 0.25 s hold phase.
 	/// </summary>
-	public void  Upddate ()
+	public void  Update ()
 	{
 		if(SceneState.playMode=="TOUCH")
 			{

@@ -48,6 +48,42 @@ public abstract class World : IDisposable
         return button;
     }
 
+    /// <summary>The camera the touch scripts cast their rays from: at z -10, looking along z.</summary>
+    protected static Camera Eye()
+    {
+        Camera eye = Script<Camera>("Main Camera");
+        eye.transform.position = new Vector3(0, 0, -10);
+        return eye;
+    }
+
+    /// <summary>A script on an object with a unit collider box at the given place.</summary>
+    protected static T Touchable<T>(string name, Vector3 at) where T : Component
+    {
+        var go = new GameObject(name);
+        go.transform.position = at;
+        go.AddComponent<Collider>();
+        return go.AddComponent<T>();
+    }
+
+    /// <summary>Taps the screen point where Eye sees the world point.</summary>
+    protected static void TapOn(Vector3 at, float frame = 0.02f)
+    {
+        float depth = at.z + 10, half = (float)Math.Tan(Math.PI / 6);
+        Tap(0.5f + at.x / (depth * half * Screen.width / Screen.height) / 2, 0.5f + at.y / (depth * half) / 2, frame);
+    }
+
+    /// <summary>A clip of one second.</summary>
+    protected static AudioClip Clip(string name)
+    {
+        return AudioClip.Create(name, 8000, 1, 8000, false);
+    }
+
+    /// <summary>The clip that PlayClipAtPoint is playing, if any.</summary>
+    protected static AudioClip OneShot()
+    {
+        return GameObject.Find("One shot audio")?.audio.clip;
+    }
+
     /// <summary>Presses and releases the mouse at the viewport point (x, y), a frame each.</summary>
     protected static void Tap(float x, float y, float frame = 0.02f)
     {
