@@ -84,6 +84,17 @@ public abstract class World : IDisposable
         return GameObject.Find("One shot audio")?.audio.clip;
     }
 
+    /// <summary>Presses at one viewport point and releases at another, a frame each.</summary>
+    protected static void Drag(Vector3 from, Vector3 to)
+    {
+        EngineHost.MoveMouse(from.x * Screen.width, from.y * Screen.height);
+        EngineHost.PressMouse();
+        EngineHost.Step(0.02f);
+        EngineHost.MoveMouse(to.x * Screen.width, to.y * Screen.height);
+        EngineHost.ReleaseMouse();
+        EngineHost.Step(0.02f);
+    }
+
     /// <summary>Presses and releases the mouse at the viewport point (x, y), a frame each.</summary>
     protected static void Tap(float x, float y, float frame = 0.02f)
     {
