@@ -69,9 +69,11 @@ public class QuizTests : World
     [Fact]
     public void TheBackButtonGoesToTheMenu()
     {
+        GameObject music = Make("BGM");
         Script<quizBack_btn>("back").backBtn = Button("backBtn", 0.1f, 0.9f);
         Tap(0.1f, 0.9f);
         Assert.Equal("main_menu", Application.loadedLevelName);
+        Assert.True(music == null);
     }
 
     private static readonly Vector3[] Zones =

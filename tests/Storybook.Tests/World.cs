@@ -62,7 +62,7 @@ public abstract class World : IDisposable
         var go = new GameObject(name);
         go.transform.position = at;
         go.AddComponent<Collider>();
-        return go.AddComponent<T>();
+        return go.GetComponent<T>() ?? go.AddComponent<T>();
     }
 
     /// <summary>Taps the screen point where Eye sees the world point.</summary>
