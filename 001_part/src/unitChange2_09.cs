@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Page 9's first figure: once touch_wBird.hG sets startMoveH to "GO", it runs unitChange_menu's
-/// texture cycle on its renderer.
+/// texture cycle on its renderer. Each visit to the page puts the flag back to "STOP" at its start.
 /// </summary>
 public class unitChange2_09 : MonoBehaviour {
 
@@ -13,6 +13,10 @@ public class unitChange2_09 : MonoBehaviour {
 	public Texture2D unit3;
 	public float uTimer;
 	public int uStep;
+
+	public virtual void Start () {
+		startMoveH = "STOP";
+	}
 
 	public virtual bool released()
 	{

@@ -7,6 +7,10 @@ public class unitChange3_09 : unitChange2_09 {
 
 	static public string startMoveG = "STOP";
 
+	public override void Start () {
+		startMoveG = "STOP";
+	}
+
 	public override bool released()
 	{
 		return startMoveG == "GO";

@@ -33,17 +33,24 @@ public class EffectTests : World
         Assert.Same(gt.FirstTexture, look.mainTexture);
     }
 
-    [Fact]
-    public void PageNineReleasesItsTwoFiguresTwoSecondsInAndPlaysTheBirdInAuto()
+    /// <summary>Page 9's objects: the bird, the animated cubes and the two figures.</summary>
+    private static (unitChange2_09, unitChange3_09) PageNine()
     {
-        SceneState.playMode = "AUTO";
-        unitChange2_09.startMoveH = "STOP";
-        unitChange3_09.startMoveG = "STOP";
         foreach (string name in new[] { "wBirdCube", "hengelCube", "gtCube", "gt", "hengel" }) Animated(name);
         Touchable<touch_wBird>("wBird", Vector3.zero).mycam = Eye();
         unitChange2_09 hansel = Painted<unitChange2_09>("h");
         unitChange3_09 gretel = Painted<unitChange3_09>("g");
         hansel.unit2 = gretel.unit2 = new Texture2D(1, 1);
+        return (hansel, gretel);
+    }
+
+    [Fact]
+    public void PageNineReleasesItsTwoFiguresTwoSecondsInOnEachVisitAndPlaysTheBirdInAuto()
+    {
+        SceneState.playMode = "AUTO";
+        unitChange2_09.startMoveH = "STOP";
+        unitChange3_09.startMoveG = "STOP";
+        (unitChange2_09 hansel, unitChange3_09 gretel) = PageNine();
 
         EngineHost.Run(1.9f);
         Assert.Equal("STOP", unitChange2_09.startMoveH);
@@ -62,6 +69,17 @@ public class EffectTests : World
         EngineHost.Run(1);
         Assert.True(GameObject.Find("gt").animation.IsPlaying("father_up_down"));
         Assert.True(GameObject.Find("hengelCube").animation.IsPlaying("henCube9_1"));
+
+        // Page 10, then page 9 again: the flags still read "GO" from the first visit.
+        Application.LoadLevel("scene_10");
+        EngineHost.Step(0.02f);
+        (hansel, gretel) = PageNine();
+        EngineHost.Run(1.9f);
+        Assert.Null(hansel.renderer.material.mainTexture);
+        Assert.Null(gretel.renderer.material.mainTexture);
+        EngineHost.Run(1.2f);
+        Assert.Same(hansel.unit2, hansel.renderer.material.mainTexture);
+        Assert.Same(gretel.unit2, gretel.renderer.material.mainTexture);
     }
 
     [Fact]
