@@ -46,6 +46,8 @@ public class DragAnswerOne : MonoBehaviour
             AudioSource.PlayClipAtPoint(dragSound, new Vector3(0, 1, -10));
         }
 
+        // Only the release that ends this card's drag is judged below.
+        bool dragged = gogo == "EE";
         // This runs before the drop checks below in the same frame, so gogo is already "FF" on
         // release and those checks can fire at once.
         if (Input.GetMouseButtonUp(0) && gogo == "EE")
@@ -58,10 +60,8 @@ public class DragAnswerOne : MonoBehaviour
         }
 
         // Only ans3 and ans4 are checked; releasing over ans1 or ans2 does nothing.
-        if (gogo == "FF")
+        if (gogo == "FF" && dragged)
         {
-            // A release over ans3 costs a point even when this card was never picked up, since
-            // gogo stays "FF" when idle.
             if (ans3.HitTest(Input.mousePosition) && Input.GetMouseButtonUp(0))
             {
                 HandleWrongDrop();

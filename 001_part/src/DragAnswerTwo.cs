@@ -47,6 +47,8 @@ public class DragAnswerTwo : MonoBehaviour
             AudioSource.PlayClipAtPoint(dragSound, new Vector3(0, 1, -10));
         }
 
+        // Only the release that ends this card's drag is judged below.
+        bool dragged = gogo == "GG";
         // This clears the drag before the drop check below, so a release over ans3 counts in the
         // same frame.
         if (Input.GetMouseButtonUp(0) && gogo == "GG")
@@ -56,7 +58,7 @@ public class DragAnswerTwo : MonoBehaviour
             guitexture.texture = idleTexture;
         }
 
-        if (gogo == "HH" && ans3.HitTest(Input.mousePosition) && Input.GetMouseButtonUp(0))
+        if (gogo == "HH" && dragged && ans3.HitTest(Input.mousePosition) && Input.GetMouseButtonUp(0))
         {
             // Runs as a coroutine so the scene load can wait for the curtain animation.
             StartCoroutine(HandleCorrectDrop());

@@ -51,6 +51,8 @@ public class WordDragItemA: MonoBehaviour
 			AudioSource.PlayClipAtPoint(dragSound, new Vector3(0,1,-10));
 		}
 		
+		// Only the release that ends this word's drag is judged below.
+		bool dragged = gogo == "AA";
 		// 마우스를 땔때, 드래그텍스쳐가 화살표를 따라오게 위치를 바꾼다.
 		if (Input.GetMouseButtonUp(0) && gogo == "AA") {
 			gogo = "BB";
@@ -60,7 +62,7 @@ public class WordDragItemA: MonoBehaviour
 		}
 
 		// 정답체크
-		if (gogo == "BB") {
+		if (gogo == "BB" && dragged) {
 			if (AnswerZone1.HitTest(Input.mousePosition) && Input.GetMouseButtonUp(0)) OnWrongDrop();
 			if (AnswerZone2.HitTest(Input.mousePosition) && Input.GetMouseButtonUp(0)) {
 				OnCorrectDrop();

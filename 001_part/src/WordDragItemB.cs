@@ -52,6 +52,8 @@ public class WordDragItemB: MonoBehaviour
 			AudioSource.PlayClipAtPoint(dragSound, new Vector3(0,1,-10));
 		}
 		
+		// Only the release that ends this word's drag is judged below.
+		bool dragged = gogo == "CC";
 		// 마우스를 땔때
 		if (Input.GetMouseButtonUp(0) && gogo == "CC") {
 			gogo = "DD";
@@ -61,9 +63,8 @@ public class WordDragItemB: MonoBehaviour
 		}
 
 		//정답
-		if (gogo == "DD") {
-			// A release that ends over a zone is judged in the same frame. A release over a zone
-			// without any drag also counts.
+		if (gogo == "DD" && dragged) {
+			// A release that ends over a zone is judged in the same frame.
 			if (AnswerZone1.HitTest(Input.mousePosition) && Input.GetMouseButtonUp(0)) {
 				OnCorrectDrop();
 				AnswerZone1.texture = HighlightTexture;

@@ -125,9 +125,16 @@ public class QuizTests : World
         return word.gameObject.AddComponent<T>();
     }
 
-    [Fact]
-    public void TheWordsHandOnToEachOtherAndTheLastLoadsTheThirdDragQuiz()
+    /// <summary>Taps each zone without dragging a word there: nothing is judged.</summary>
+    private static void TapEveryZone()
     {
+        foreach (Vector3 zone in Zones) Tap(zone.x, zone.y);
+    }
+
+    [Fact]
+    public void TheWordsHandOnToEachOtherOnlyWhenDraggedAndTheLastLoadsTheThirdDragQuiz()
+    {
+        SceneState.quizScore = 20;
         Camera eye = Eye();
         WordDragItemA first = Word<WordDragItemA>("wordA", true);
         WordDragItemB second = Word<WordDragItemB>("wordB", false);
@@ -148,20 +155,31 @@ public class QuizTests : World
         last.nextWord = Make("done", false).transform;
         EngineHost.Step(0.02f);
 
+        TapEveryZone();
+        Assert.False(first == null);
         Drag(Home, Zones[1]);
         Assert.True(first == null);
         Assert.True(second.gameObject.active);
         EngineHost.Step(0.02f);
+        TapEveryZone();
+        Assert.False(second == null);
         Drag(Home, Zones[0]);
         Assert.True(second == null);
         EngineHost.Step(0.02f);
+        TapEveryZone();
+        Assert.False(third == null);
         Drag(Home, Zones[3]);
         Assert.True(third == null);
         EngineHost.Step(0.02f);
+        TapEveryZone();
+        EngineHost.Run(1.1f);
+        Assert.False(last.nextWord.gameObject.active);
+        Assert.Equal("", Application.loadedLevelName);
         Drag(Home, Zones[2]);
         Assert.True(last.nextWord.gameObject.active);
         EngineHost.Run(1.1f);
         Assert.Equal("dragQuiz_3", Application.loadedLevelName);
+        Assert.Equal(20, SceneState.quizScore);
     }
 
     private static void MatchCard<T>(string name, float y) where T : MonoBehaviour
