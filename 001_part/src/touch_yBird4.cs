@@ -22,7 +22,7 @@ public class touch_yBird4 : MonoBehaviour {
 			// units.
 			cubeTimer = cubeTimer + Time.deltaTime;
 			// Looked up by name each frame; a missing object makes the slide throw.
-			GameObject yBirdCube = GameObject.Find("yBirdBube");
+			GameObject yBirdCube = GameObject.Find("yBirdCube");
 			Vector3 cubePos = yBirdCube.transform.position;
 			cubePos.x += 0.5f * Time.deltaTime;
 			yBirdCube.transform.position = cubePos;

@@ -70,6 +70,9 @@ public class TouchTests : World
         scale_touch2 pusher = Touchable<scale_touch2>("pusher", new Vector3(2, 0, 0));
         pusher.mycam = eye;
         pusher.target = Make("door").transform;
+        Animated("yBird");
+        Transform slider = Make("yBirdCube").transform;
+        Touchable<touch_yBird4>("bird", Centre).mycam = eye;
         EngineHost.Step(0.02f);
 
         TapOn(new Vector3(-2, 0, 0));
@@ -81,6 +84,11 @@ public class TouchTests : World
         Assert.Equal(-2, pusher.target.position.z);
         TapOn(new Vector3(2, 0, 0));
         Assert.Equal(0, pusher.target.position.z);
+
+        TapOn(Centre);
+        Assert.True(GameObject.Find("yBird").animation.IsPlaying("ybMove4"));
+        EngineHost.Run(1.1f);
+        Assert.Equal(0.5f, slider.position.x, 1);
     }
 
     [Fact]
