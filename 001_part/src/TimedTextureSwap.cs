@@ -36,7 +36,7 @@ public class TimedTextureSwap : UnityEngine.MonoBehaviour
 			guitexture.texture = unit2;
 			uStep = 3;
 		}
-		if (uTimer > 5 && uStep == 3) {
+		if (uTimer > 5.25f && uStep == 3) {
 			guitexture.texture = unit1;
 			uStep = 4;
 		}

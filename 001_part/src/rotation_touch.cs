@@ -35,7 +35,6 @@ public class rotation_touch : MonoBehaviour {
 				else
 					{
 					goRot = false;
-					goTime = 0;
 					stopRot = true;
 					}
 				}
@@ -50,6 +49,7 @@ public class rotation_touch : MonoBehaviour {
 					// After the hold phase the object returns to its resting pose (0,180,0).
 					transform.rotation=Quaternion.Euler(0,180,0);
 					stopRot = false;
+					goTime = 0;
 					stopTime = 0;
 					}
 				}

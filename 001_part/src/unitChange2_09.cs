@@ -41,7 +41,7 @@ public class unitChange2_09 : MonoBehaviour {
 			renderer.material.mainTexture = unit2;
 			uStep = 3;
 		}
-		if (uTimer > 5 && uStep == 3)
+		if (uTimer > 5.25f && uStep == 3)
 		{
 			renderer.material.mainTexture = unit1;
 			uStep = 4;

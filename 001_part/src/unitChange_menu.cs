@@ -13,8 +13,8 @@ public class unitChange_menu : MonoBehaviour
         uStep = 0;
     }
     /// <summary>
-    /// Steps advance one at a time per frame. Steps 2 and 3 share the 5-second threshold, so the
-    /// unit2 image shows for only one frame before unit1 returns.
+    /// Steps advance one at a time per frame. Step 3 comes a quarter second after step 2, so the
+    /// second unit2 image shows before unit1 returns.
     /// </summary>
     public void Update()
     {
@@ -34,7 +34,7 @@ public class unitChange_menu : MonoBehaviour
             guiTexture.texture = unit2;
             uStep = 3;
         }
-        if (uTimer > 5 && uStep == 3)
+        if (uTimer > 5.25f && uStep == 3)
         {
             guiTexture.texture = unit1;
             uStep = 4;
