@@ -77,9 +77,7 @@ public class MenuTests : World
     public void TheMusicToggleMutesTheBackgroundMusicAndThenPlaysItAgain()
     {
         GameBootstrap.bgm = 1;
-        GameObject music = Make("BGM");
-        music.AddComponent<AudioSource>();
-        music.AddComponent<allsound>();
+        GameObject music = Music();
         ToggleButton toggle = Button("toggle", 0.9f, 0.9f).gameObject.AddComponent<ToggleButton>();
         toggle.Up = new Texture2D(80, 80);
         toggle.Down = new Texture2D(80, 80);

@@ -3,14 +3,6 @@ using Xunit;
 
 public class PageTurnTests : World
 {
-    private static GameObject Music()
-    {
-        GameObject music = Make("BGM");
-        music.AddComponent<AudioSource>();
-        music.AddComponent<allsound>();
-        return music;
-    }
-
     /// <summary>The next button at the bottom left of the 587x800 layout, and its loader.</summary>
     private static arrowR_1pg NextButton()
     {

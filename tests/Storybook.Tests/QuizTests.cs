@@ -11,11 +11,6 @@ public class QuizTests : World
         foreach (string name in new[] { "great", "good", "bad", "curtan" }) Animated(name);
     }
 
-    private static bool Playing(string name, string animation)
-    {
-        return GameObject.Find(name).animation.IsPlaying(animation);
-    }
-
     private static quizBtn QuizMenu()
     {
         quizBtn menu = Script<quizBtn>("quiz");

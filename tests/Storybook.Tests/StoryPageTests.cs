@@ -5,7 +5,7 @@ public class StoryPageTests : World
 {
     private SceneTwoStory PageTwo()
     {
-        Animation arrow = Animated("pageArrow");
+        Animated("pageArrow");
         SceneTwoStory page = Script<SceneTwoStory>("story");
         page.say_2 = Make("say_2", false).transform;
         page.say_2_eng = Make("say_2_eng", false).transform;
@@ -77,11 +77,6 @@ public class PageOneAndLastPageTests : World
         Animated("hng_cube");
         Animated("pageArrow");
         return story;
-    }
-
-    private static bool Playing(string name, string animation)
-    {
-        return GameObject.Find(name).animation.IsPlaying(animation);
     }
 
     [Fact]
@@ -177,9 +172,7 @@ public class PageOneAndLastPageTests : World
     {
         SceneState.playMode = "AUTO";
         SceneState.languageMode = "ENG";
-        GameObject music = Make("BGM");
-        music.AddComponent<AudioSource>();
-        music.AddComponent<allsound>();
+        GameObject music = Music();
         Animated("cutainTextureL");
         Animated("cutainTextureR");
         Animated("theEnd");

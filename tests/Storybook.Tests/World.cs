@@ -27,6 +27,15 @@ public abstract class World : IDisposable
         return new GameObject(name) { active = active };
     }
 
+    /// <summary>The background music object that allsound keeps playing.</summary>
+    protected static GameObject Music()
+    {
+        GameObject music = Make("BGM");
+        music.AddComponent<AudioSource>();
+        music.AddComponent<allsound>();
+        return music;
+    }
+
     /// <summary>A new object holding the script T.</summary>
     protected static T Script<T>(string name) where T : Component
     {
@@ -37,6 +46,12 @@ public abstract class World : IDisposable
     protected static Animation Animated(string name)
     {
         return new GameObject(name).AddComponent<Animation>();
+    }
+
+    /// <summary>Whether the named object's Animation is playing that animation.</summary>
+    protected static bool Playing(string name, string animation)
+    {
+        return GameObject.Find(name).animation.IsPlaying(animation);
     }
 
     /// <summary>A 100-pixel GUITexture button centred at the viewport point (x, y).</summary>
