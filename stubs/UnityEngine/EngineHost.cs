@@ -241,8 +241,8 @@ namespace UnityEngine
                     if (a.gameObject == b.gameObject || !a.Overlaps(b)) continue;
                     now.Add((a, b));
                     if (touching.Contains((a, b))) continue;
-                    foreach (MonoBehaviour script in a.gameObject.components.OfType<MonoBehaviour>().ToList()) Call(script, "OnTriggerEnter", new object[] { b });
-                    foreach (MonoBehaviour script in b.gameObject.components.OfType<MonoBehaviour>().ToList()) Call(script, "OnTriggerEnter", new object[] { a });
+                    Send(a.gameObject, "OnTriggerEnter", b);
+                    Send(b.gameObject, "OnTriggerEnter", a);
                 }
             touching = now;
         }
