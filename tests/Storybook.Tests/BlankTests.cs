@@ -79,7 +79,7 @@ public class BlankTests : World
         EngineHost.Step(0.02f);
 
         Tap(0.7f, 0.1f);
-        Assert.True(GameObject.Find("bad").animation.IsPlaying("drag_bad"));
+        Assert.True(Playing("bad", "drag_bad"));
         AnswerInTurn("blank_4", quiz.onBtn, quiz.inBtn, quiz.onBtn);
         Assert.Equal(20, SceneState.quizScore);
     }

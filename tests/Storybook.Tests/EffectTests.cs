@@ -57,18 +57,18 @@ public class EffectTests : World
         EngineHost.Run(0.2f);
         Assert.Equal("GO", unitChange2_09.startMoveH);
         Assert.Equal("GO", unitChange3_09.startMoveG);
-        Assert.True(GameObject.Find("wBirdCube").animation.IsPlaying("wBird9_1"));
+        Assert.True(Playing("wBirdCube", "wBird9_1"));
         Assert.Null(hansel.renderer.material.mainTexture);
         EngineHost.Run(1);
         Assert.Same(hansel.unit2, hansel.renderer.material.mainTexture);
         Assert.Same(gretel.unit2, gretel.renderer.material.mainTexture);
 
         EngineHost.Run(7);
-        Assert.True(GameObject.Find("wBirdCube").animation.IsPlaying("wBird9_2"));
-        Assert.False(GameObject.Find("gt").animation.IsPlaying("father_up_down"));
+        Assert.True(Playing("wBirdCube", "wBird9_2"));
+        Assert.False(Playing("gt", "father_up_down"));
         EngineHost.Run(1);
-        Assert.True(GameObject.Find("gt").animation.IsPlaying("father_up_down"));
-        Assert.True(GameObject.Find("hengelCube").animation.IsPlaying("henCube9_1"));
+        Assert.True(Playing("gt", "father_up_down"));
+        Assert.True(Playing("hengelCube", "henCube9_1"));
 
         // Page 10, then page 9 again: the flags still read "GO" from the first visit.
         Application.LoadLevel("scene_10");

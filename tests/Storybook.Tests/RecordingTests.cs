@@ -57,7 +57,7 @@ public class RecordingTests : World
 
     private static bool Rated(string rating)
     {
-        return GameObject.Find(rating).animation.IsPlaying("go");
+        return Playing(rating, "go");
     }
 
     [Fact]

@@ -43,7 +43,7 @@ public class StoryPageTests : World
         EngineHost.Run(13);
 
         Assert.True(page.say_2.gameObject.active);
-        Assert.True(GameObject.Find("pageArrow").animation.IsPlaying("arrowGo"));
+        Assert.True(Playing("pageArrow", "arrowGo"));
         Assert.Equal("", Application.loadedLevelName);
     }
 }

@@ -86,7 +86,7 @@ public class TouchTests : World
         Assert.Equal(0, pusher.target.position.z);
 
         TapOn(Centre);
-        Assert.True(GameObject.Find("yBird").animation.IsPlaying("ybMove4"));
+        Assert.True(Playing("yBird", "ybMove4"));
         EngineHost.Run(1.1f);
         Assert.Equal(0.5f, slider.position.x, 1);
     }
