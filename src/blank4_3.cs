@@ -53,7 +53,7 @@ public class blank4_3: MonoBehaviour
 			// The word is placed before the wait, so it stays on the blank while the curtain
 			// rises.
 			moveTexture.position = target.position;
-			yield return new WaitForSeconds((float)1.4f);
+			yield return new WaitForSeconds(1.4f);
 			Application.LoadLevel("blank_5");
 	}
 

@@ -49,7 +49,7 @@ public class blank5_5: MonoBehaviour
 	public IEnumerator  okBlank1 (){
 		GameObject.Find("curtan").animation.Play("quiz_curtanUp");
 			GameObject.Find("great").animation.Play("drag_great");
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			Application.LoadLevel("blank_3");
 	}
 
