@@ -34,27 +34,23 @@ public class ButterflySentenceQuiz : MonoBehaviour
         }
         if (qNum3 == 2)
         {
-            var tempX = 0.4383292f;
-            var temp = inBtn.transform.position;
-            temp.x = tempX;
-            inBtn.transform.position = temp;
-            var tempX2 = 0.5418463f;
-            var temp2 = onBtn.transform.position;
-            temp2.x = tempX2;
-            onBtn.transform.position = temp2;
+            var inPosition = inBtn.transform.position;
+            inPosition.x = 0.4383292f;
+            inBtn.transform.position = inPosition;
+            var onPosition = onBtn.transform.position;
+            onPosition.x = 0.5418463f;
+            onBtn.transform.position = onPosition;
             target.guiTexture.texture = SentenceTexture2;
             guiText.text = "The vegetable        /          the basket.";
         }
         if (qNum3 == 3)
         {
-            var tempX = 0.3618412f;
-            var temp = inBtn.transform.position;
-            temp.x = tempX;
-            inBtn.transform.position = temp;
-            var tempX2 = 0.4709564f;
-            var temp2 = onBtn.transform.position;
-            temp2.x = tempX2;
-            onBtn.transform.position = temp2;
+            var inPosition = inBtn.transform.position;
+            inPosition.x = 0.3618412f;
+            inBtn.transform.position = inPosition;
+            var onPosition = onBtn.transform.position;
+            onPosition.x = 0.4709564f;
+            onBtn.transform.position = onPosition;
             target.guiTexture.texture = SentenceTexture3;
             guiText.text = "The owl is        /          the tree.";
         }

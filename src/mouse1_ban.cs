@@ -10,16 +10,14 @@ public class mouse1_ban : MonoBehaviour {
 	
 	public void ShowMouseTexture1()
 	{
-		bool a = true;
 		// When target is inactive, nothing changes.
-		if (target.active == a)
+		if (target.active)
 			GameObject.Find("mouse").renderer.material.mainTexture = m1;
 	}
 	
 	public void ShowMouseTexture2()
 	{
-		bool a = true;
-		if (target.active == a)
+		if (target.active)
 			GameObject.Find("mouse").renderer.material.mainTexture = m2;
 	}
 }

@@ -45,18 +45,16 @@ public class scale_touch : MonoBehaviour {
 	{			
 		if(aStep == 0)
 		{
-		var newPosition = transform.position.z - 1.3f;
         Vector3 position = transform.position;
-        position.z = newPosition;
+        position.z -= 1.3f;
         transform.position = position;
         aStep=1;
 		}
 		else
 		{
-        var newPosition2 = transform.position.z + 1.3f;
-        Vector3 position2 = transform.position;
-        position2.z = newPosition2;
-        transform.position = position2;
+        Vector3 position = transform.position;
+        position.z += 1.3f;
+        transform.position = position;
         aStep=0;
 		}
 	}

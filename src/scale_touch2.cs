@@ -48,18 +48,16 @@ public class scale_touch2 : MonoBehaviour {
 	{			
 		if(aStep == 0)
 		{
-		var newPosition = target.transform.position.z - 2;
         Vector3 position = target.transform.position;
-        position.z = newPosition;
+        position.z -= 2;
         target.transform.position = position;
         aStep=1;
 		}
 		else
 		{
-        var newPosition2 = target.transform.position.z + 2;
-        Vector3 position2 = target.transform.position;
-        position2.z = newPosition2;
-        target.transform.position = position2;
+        Vector3 position = target.transform.position;
+        position.z += 2;
+        target.transform.position = position;
         aStep=0;
 		}
 	}

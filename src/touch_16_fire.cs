@@ -52,8 +52,7 @@ public class touch_16_fire : MonoBehaviour {
 	/// Flips FireObject's active state, so two taps bring it back to where it started.
 	/// </summary>
 	public void fCh(){
-		bool truei = true;
-		if(FireObject.active == truei) FireObject.active = false;
+		if(FireObject.active) FireObject.active = false;
 		else FireObject.active = true;
 	}
 }
