@@ -70,12 +70,12 @@ public void Start ()
 public bool isFocused(Transform obj) {
 
 RaycastHit hit;
- bool onTrue = false;
+ bool focused = false;
 Ray ray = mycam.ScreenPointToRay (Input.mousePosition);
     // Only the nearest collider counts, so anything in front of this object blocks the click.
     if (Physics.Raycast(ray, out hit, Mathf.Infinity))
-        onTrue  =  (hit.transform == obj);
+        focused  =  (hit.transform == obj);
   
- return onTrue;
+ return focused;
 }
 }

@@ -33,7 +33,7 @@ public class touchBora : MonoBehaviour {
 		
 		RaycastHit hit = new RaycastHit();
 		
-		bool isClicked = false;
+		bool focused = false;
 			
 		Ray ray = mycam.ScreenPointToRay(Input.mousePosition);	
 					
@@ -41,9 +41,9 @@ public class touchBora : MonoBehaviour {
 		{
 			if(hit.transform==obj)
 			{
-				isClicked = true;
+				focused = true;
 			}
 		}			
-		return isClicked;	
+		return focused;	
 	}
 }

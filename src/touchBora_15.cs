@@ -34,7 +34,7 @@ public class touchBora_15 : MonoBehaviour
 		
 		RaycastHit hit = new RaycastHit();
 		
-		bool isClicked = false;
+		bool focused = false;
 			
 		Ray ray = mycam.ScreenPointToRay(Input.mousePosition);	
 					
@@ -42,9 +42,9 @@ public class touchBora_15 : MonoBehaviour
 		{
 			if(hit.transform==obj)
 			{
-				isClicked = true;
+				focused = true;
 			}
 		}			
-		return isClicked;	
+		return focused;	
 	}
 }

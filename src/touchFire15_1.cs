@@ -32,7 +32,7 @@ public class touchFire15_1 : MonoBehaviour {
 		
 		RaycastHit hit = new RaycastHit();
 		
-		bool isClicked = false;
+		bool focused = false;
 			
 		Ray ray = mycam.ScreenPointToRay(Input.mousePosition);	
 					
@@ -40,9 +40,9 @@ public class touchFire15_1 : MonoBehaviour {
 		{
 			if(hit.transform==obj)
 			{
-				isClicked = true;
+				focused = true;
 			}
 		}			
-		return isClicked;	
+		return focused;	
 	}
 }

@@ -31,7 +31,7 @@ public class touchRabbit : MonoBehaviour {
 		
 		RaycastHit hit = new RaycastHit();
 		
-		bool isClicked = false;
+		bool focused = false;
 			
 		Ray ray = mycam.ScreenPointToRay(Input.mousePosition);	
 					
@@ -39,9 +39,9 @@ public class touchRabbit : MonoBehaviour {
 		{
 			if(hit.transform==obj)
 			{
-				isClicked = true;
+				focused = true;
 			}
 		}			
-		return isClicked;	
+		return focused;	
 	}
 }

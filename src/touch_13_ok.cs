@@ -71,7 +71,7 @@ public class touch_13_ok : MonoBehaviour {
 		
 		RaycastHit hit = new RaycastHit();
 		
-		bool isClicked = false;
+		bool focused = false;
 			
 		Ray ray = mycam.ScreenPointToRay(Input.mousePosition);	
 					
@@ -79,9 +79,9 @@ public class touch_13_ok : MonoBehaviour {
 		{
 			if(hit.transform==obj)
 			{
-				isClicked = true;
+				focused = true;
 			}
 		}			
-		return isClicked;	
+		return focused;	
 	}
 }

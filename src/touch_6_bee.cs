@@ -25,9 +25,9 @@ public class touch_6_bee : MonoBehaviour
 	public bool isFocused(Transform obj) 
 	{
 	    RaycastHit hit;
-	    bool u = false;
+	    bool focused = false;
 	    Ray ray = mycam.ScreenPointToRay(Input.mousePosition);
-	    if (Physics.Raycast(ray, out hit, Mathf.Infinity)) u= (hit.transform == obj);
-	    return u;
+	    if (Physics.Raycast(ray, out hit, Mathf.Infinity)) focused= (hit.transform == obj);
+	    return focused;
 	}
 }

@@ -86,11 +86,11 @@ public class touch_boo : MonoBehaviour {
 	
 	public bool isFocused(Transform obj){
 		RaycastHit hit=new RaycastHit();
-		bool outBool=false;
+		bool focused=false;
 		Ray ray = mycam.ScreenPointToRay(Input.mousePosition);
 		if(Physics.Raycast(ray, out hit, Mathf.Infinity)) {
-			outBool = (hit.transform == obj);
+			focused = (hit.transform == obj);
 		}
-		return outBool;
+		return focused;
 	}
 }
