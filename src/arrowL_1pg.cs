@@ -7,7 +7,7 @@ public class arrowL_1pg : MonoBehaviour {
 	/// Static lock shared by every instance. A value of 1 ignores presses until a newly loaded
 	/// page's Start clears it.
 	/// </summary>
-	public static int xxDubble;
+	public static int pressLock;
 	
 	// height and width of the reference screen
 	public float sero = 800.0f;
@@ -36,7 +36,7 @@ public class arrowL_1pg : MonoBehaviour {
 	{
 		beforeScene.gameObject.active = false;
 		yield return new WaitForSeconds(0.5f);
-		xxDubble = 0;
+		pressLock = 0;
 	}
 	
 	// renders the previous page button
@@ -54,8 +54,8 @@ public class arrowL_1pg : MonoBehaviour {
 	public void DrawImageBottomAligned (Vector2 pos, Texture2D image)
 	{
 
-	// The xxDubble check stops repeated presses from triggering a second load.
-	if (GUI.Button(new Rect(pos.x, sero - image.height - pos.y, image.width, image.height), image, guiStyle) && xxDubble==0)
+	// The pressLock check stops repeated presses from triggering a second load.
+	if (GUI.Button(new Rect(pos.x, sero - image.height - pos.y, image.width, image.height), image, guiStyle) && pressLock==0)
 	{
 		KoreanObject.gameObject.active = false;
 		EnglishObject.gameObject.active = false;
@@ -64,7 +64,7 @@ public class arrowL_1pg : MonoBehaviour {
 		// Activating beforeScene lets its Update load the previous page.
 		beforeScene.gameObject.active = true;
 		
-		xxDubble = 1;
+		pressLock = 1;
 		sayText.sText = 0;
     }
     // end DrawImageBottomAligned()

@@ -7,7 +7,7 @@ public class arrowR_1pg : MonoBehaviour {
 	/// Static lock shared by every instance. A value of 1 ignores presses until a newly loaded
 	/// page's Start clears it.
 	/// </summary>
-	public static int xDubble;
+	public static int pressLock;
 	
 	// height and width of the reference screen
 	public float sero = 800.0f;
@@ -36,7 +36,7 @@ public class arrowR_1pg : MonoBehaviour {
 	{
 		loadingObj.gameObject.active = false;
 		yield return new WaitForSeconds(1);
-		xDubble = 0;
+		pressLock = 0;
 	}
 	
 	public void Update()
@@ -60,8 +60,8 @@ public class arrowR_1pg : MonoBehaviour {
 	public void DrawImageBottomAligned (Vector2 pos, Texture2D image)
 	{
 
-	// The xDubble check stops repeated presses from triggering a second load.
-	if (GUI.Button(new Rect(pos.x, sero - image.height - pos.y, image.width, image.height), image, guiStyle) && xDubble==0)
+	// The pressLock check stops repeated presses from triggering a second load.
+	if (GUI.Button(new Rect(pos.x, sero - image.height - pos.y, image.width, image.height), image, guiStyle) && pressLock==0)
 	{
 		KoreanObject.gameObject.active = false;
 		EnglishObject.gameObject.active = false;
@@ -70,7 +70,7 @@ public class arrowR_1pg : MonoBehaviour {
 		// Activating loadingObj lets its Update load the next page.
 		loadingObj.gameObject.active = true;
 		
-		xDubble = 1;
+		pressLock = 1;
 		sayText.sText = 0;
     }
     // end DrawImageBottomAligned()

@@ -51,7 +51,7 @@ public class PageTurnTests : World
     public void APressBeforeTheLockClearsDoesNothing()
     {
         SceneState.sceneNum = 5;
-        arrowR_1pg.xDubble = 1;
+        arrowR_1pg.pressLock = 1;
         arrowR_1pg arrow = NextButton();
         EngineHost.Run(0.5f);
 
