@@ -43,12 +43,12 @@ public class SceneState : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// While step is still 0 this branch runs on every qualifying frame and starts testTT again
-		// each time, until the timer passes 1.
+		// While step is still 0 this branch runs on every qualifying frame and starts openCurtains
+		// again each time, until the timer passes 1.
 		if ((Input.GetMouseButtonUp(0) && step == 0) || (playMode == "AUTO" && step == 0))
 		{
 			startApp = "START";
-			StartCoroutine( "testTT" );
+			StartCoroutine( "openCurtains" );
 		}
 		if (startApp == "START") 
 		{
@@ -111,7 +111,7 @@ public class SceneState : MonoBehaviour {
 	/// <summary>
 	/// Opens the curtains, then reveals btn and btn2 two seconds later.
 	/// </summary>
-	public IEnumerator testTT()
+	public IEnumerator openCurtains()
 	{
 		GameObject.Find("curtainL").animation.Play("curtainOpen_L");
 		GameObject.Find("curtainR").animation.Play("curtainOpen_R");

@@ -72,7 +72,7 @@ public class gtDrag: MonoBehaviour
 			gogo = "BB";
 			// The drop window closes 0.3 s after release. After that, stray releases over the
 			// zones are ignored.
-			StartCoroutine(timeDal());
+			StartCoroutine(closeDropWindow());
 			
 			// ScreenToViewportPoint gives 0–1 coordinates, which is the space GUITexture positions
 			// use.
@@ -157,7 +157,7 @@ public class gtDrag: MonoBehaviour
 		}
 	}
 	
-	public IEnumerator  timeDal (){
+	public IEnumerator  closeDropWindow (){
 		yield return new WaitForSeconds(0.3f);
 					timeMode = "A";
 	}

@@ -18,7 +18,7 @@ public class touch_16_fire : MonoBehaviour {
 			if(isFocused(this.transform)){
 				if(Input.GetMouseButtonDown(0)){
 					AudioSource.PlayClipAtPoint(clickSound, new Vector3(0,1,-45));
-					fCh();
+					toggleFire();
 				}
 			}
 		}
@@ -51,7 +51,7 @@ public class touch_16_fire : MonoBehaviour {
 	/// <summary>
 	/// Flips FireObject's active state, so two taps bring it back to where it started.
 	/// </summary>
-	public void fCh(){
+	public void toggleFire(){
 		if(FireObject.active) FireObject.active = false;
 		else FireObject.active = true;
 	}
