@@ -40,7 +40,7 @@ public class RecordAudio : MonoBehaviour {
 	/// <summary>
 	/// When this is false, OnGUI draws no bar at all. progressOff and progressOn toggle it.
 	/// </summary>
-	bool progressOF = true;
+	bool progressShown = true;
 	public GUITexture waitImg;
 	public GUITexture recordImg;
 	public GameObject audioPlayScript;
@@ -114,7 +114,7 @@ public class RecordAudio : MonoBehaviour {
 	
 	void OnGUI () 
 	{
-		if(progressOF)
+		if(progressShown)
 		{
 			// Rects are written in 320x480 layout units and scaled to the screen. The empty bar
 			// runs from y=95 to y=395.
@@ -362,11 +362,11 @@ public class RecordAudio : MonoBehaviour {
 	}
 	void progressOff()
 	{
-		progressOF = false;
+		progressShown = false;
 	}
 	void progressOn()
 	{
-		progressOF = true;
+		progressShown = true;
 	}
 	
 	void AudioStop()

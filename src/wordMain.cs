@@ -201,10 +201,10 @@ public class wordMain : MonoBehaviour
     {
         // Positive when the finger moved left (press x minus release x); e.g. press 400, release
         // 300 gives 100, which turns forward.
-        float num = DRAG1_X - DRAG2_X;
+        float travel = DRAG1_X - DRAG2_X;
         // Travel of 30 pixels or less either way counts as a tap and turns no page, so a plain tap
         // still reruns speakLoad with the same page.
-        if (!(num <= 30))
+        if (!(travel <= 30))
         {
             // Page range is 1 to 20; a swipe past either end changes nothing and plays no sound.
             if (pageNum < 20)
@@ -216,7 +216,7 @@ public class wordMain : MonoBehaviour
                 reset(pageNum);
             }
         }
-        else if (!(num >= -30))
+        else if (!(travel >= -30))
         {
             if (pageNum > 1)
             {
